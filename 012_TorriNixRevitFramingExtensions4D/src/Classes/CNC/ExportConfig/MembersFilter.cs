@@ -1,0 +1,97 @@
+using TorriNix.Common.Filtering.Implementations;
+using TorriNix.Common.Filtering.Interfaces;
+using TorriNix.Common.Filtering.Model;
+using TorriNix.CommonControls.Filtering.Implementations.FilteringElements.Model;
+using TorriNix.CommonControls.Filtering.Implementations.Persistance;
+using TorriNix.Revit.FramingExtensions4D.Forms.SmartDetails.View;
+using Autodesk.Revit.DB;
+using System.Windows.Input;
+using System.Xml.Serialization;
+
+
+namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+   /// <summary>
+   /// Holds the filter rules that pick framing members. FilterRules is the persisted form, while
+   /// FilterRulesVm and Filter are runtime-only and skipped by XML serialization.
+   /// </summary>
+   public class MembersFilter : TorriNix.Wpf.Extensions.Base.BindableBase
+   {
+		#region Fields New
+
+		private FilteringBy3ViewModel<Element, Parameter, object> _filterRulesVm = null;
+
+		#endregion
+
+
+		private ICommand _showRotatedPlatesNailingFiltersCommand { get; set; }
+
+		[XmlIgnore]
+		public ICommand ShowFiltersCommand
+		{
+			get
+			{
+				if (this._showRotatedPlatesNailingFiltersCommand == null)
+				{
+					// The command is created lazily on first read, so a deserialized instance
+					// still gets a working command.
+					this._showRotatedPlatesNailingFiltersCommand = new Wpf.Extensions.Base.RelayCommand((param) => this.ExecuteShowFiltersCommand(param));
+				}
+
+				return this._showRotatedPlatesNailingFiltersCommand;
+			}
+
+			set
+			{
+				this._showRotatedPlatesNailingFiltersCommand = value;
+			}
+		}
+
+		[XmlIgnore()]
+		public FilteringBy3ViewModel<Element, Parameter, object> FilterRulesVm
+		{
+			get
+			{
+				return _filterRulesVm;
+			}
+			set
+			{
+				_filterRulesVm = value;
+				OnPropertyChanged(nameof(FilterRulesVm));
+			}
+		}
+
+		/// <summary>
+		/// Loads the stored rules into the view model, shows the dialog, and writes the rules back
+		/// only when the dialog returns true. Cancel leaves FilterRules unchanged.
+		/// </summary>
+		private void ExecuteShowFiltersCommand(object param)
+		{
+			// Any exception, including a null FilterRulesVm, is swallowed, so a failure leaves
+			// FilterRules as it was.
+			try
+			{
+				var wnd = new ThreeFilterWindow();
+				PersitedFilterWithBooleanOperationManager<Element, Parameter>.SetValuesByConfig(FilterRulesVm, FilterRules);
+				wnd.DataContext = FilterRulesVm;
+				wnd.Title = param?.ToString();
+				if (wnd.ShowDialog() == true)
+				{
+					FilterRules = PersitedFilterWithBooleanOperationManager<Element, Parameter>.Convert(FilterRulesVm);
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		#region Old
+
+		public FilteringRules FilterRules { get; set; } = new FilteringRules();
+
+		[XmlIgnore()]
+		public IFilter<Element> Filter { get; set; } = new EmptyFilter<Element>();
+
+		#endregion
+	}
+}

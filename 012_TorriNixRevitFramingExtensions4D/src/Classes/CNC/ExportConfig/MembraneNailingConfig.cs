@@ -1,0 +1,41 @@
+using TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using TorriNix.Wpf.Extensions.Base;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    /// <summary>
+    /// Membrane nailing settings, one item for each edge position.
+    /// </summary>
+    public class MembraneNailingConfig : UiGroupCaption
+	{
+		private List<MembraneNailingConfigItem> _configItems = new List<MembraneNailingConfigItem>();
+
+		public List<MembraneNailingConfigItem> ConfigItems
+		{
+			get { return _configItems; }
+			set { _configItems = value; }
+		}
+
+		#region Init
+
+		public static MembraneNailingConfig InitNew()
+		{
+			// 0.25 / 3.048 ≈ 0.082 ft, which is 25 mm in Revit internal feet. The spacing is twice
+			// that, about 50 mm.
+			double minOffset = 0.25 / 3.0480;
+			double spacing = 2 * minOffset;
+			return new MembraneNailingConfig()
+			{
+				ConfigItems =
+				{
+					new MembraneNailingConfigItem(MembraneNailingOffsetType.FromTopEdge_Nr1, true, minOffset, spacing, 10),
+					new MembraneNailingConfigItem(MembraneNailingOffsetType.VerticalEdge_Nr2, false, minOffset, spacing, 10)
+			    }
+			};
+		}
+
+		#endregion
+	}
+}
