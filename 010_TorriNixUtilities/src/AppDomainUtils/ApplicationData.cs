@@ -236,11 +236,12 @@ namespace TorriNix.Utilities.AppDomainUtils
             string path = Folder;
             if (!Directory.Exists(path))
             {
-                // The loop splits FileName, not Folder, so every part of FileName, the file name
-                // included, is created as a folder under Folder.
+                // Folder is created, then the folder parts of FileName under it; the last part is
+                // the file's own name and is not created.
                 string[] dirs = FileName.Split('\\');
                 string folder = Folder;
-                for (int i = 0; i <= dirs.Length - 1; i++)
+                Directory.CreateDirectory(folder);
+                for (int i = 0; i < dirs.Length - 1; i++)
                 {
                     folder += @"\" + dirs[i];
                     if (!Directory.Exists(folder))

@@ -1,0 +1,8 @@
+namespace TorriNix.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One cut found on an element.
+/// </summary>
+public class CutInfo
+{
+}

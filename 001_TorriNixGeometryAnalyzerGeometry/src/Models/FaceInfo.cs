@@ -1,0 +1,8 @@
+namespace TorriNix.GeometryAnalyzer.Models;
+
+/// <summary>
+/// One face of an element's geometry.
+/// </summary>
+public class FaceInfo
+{
+}

@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace TorriNix.Microsoft.Xaml.Behaviors.Media
+{
+    /// <summary>
+    /// Behaviour action that plays a sound.
+    /// </summary>
+    public class PlaySoundAction : DependencyObject
+    {
+    }
+}

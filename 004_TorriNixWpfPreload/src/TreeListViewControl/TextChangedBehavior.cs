@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace TorriNix.TreeListViewControl.TreeListViewCustom
+{
+    /// <summary>
+    /// Behaviour attached to a tree list view's text boxes.
+    /// </summary>
+    public class TextChangedBehavior : DependencyObject
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace TorriNix.Wpf.Styles
+{
+    internal class DarkTheme : IThemeResources
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace TorriNix.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}
