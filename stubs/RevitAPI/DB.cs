@@ -22,6 +22,59 @@ namespace Autodesk.Revit.DB
         public ElementId Id { get; set; }
     }
 
+    /// <summary>
+    /// Keeps the elements added to it.
+    /// </summary>
+    public class Document
+    {
+        private readonly List<Element> _elements = new List<Element>();
+
+        public IList<Element> Elements => _elements.AsReadOnly();
+
+        public void Add(Element element)
+        {
+            element.Id = new ElementId(_elements.Count + 1);
+            _elements.Add(element);
+        }
+    }
+
+    /// <summary>
+    /// A view whose name is unique in its document: setting a taken name throws, as the host does.
+    /// </summary>
+    public class View : Element
+    {
+        private string _name;
+
+        public View(Document document, string name)
+        {
+            Document = document;
+            Name = name;
+            document.Add(this);
+        }
+
+        public Document Document { get; }
+
+        public string Name
+        {
+            get => _name;
+            set
+            {
+                foreach (var element in Document.Elements)
+                {
+                    if (element != this && element is View other && other.Name == value)
+                    {
+                        throw new ArgumentException($"The name \"{value}\" is already in use.");
+                    }
+                }
+                _name = value;
+            }
+        }
+    }
+
+    public class Parameter
+    {
+    }
+
     public class FamilySymbol : Element
     {
     }

@@ -1,5 +1,4 @@
 using TorriNix.ElementUtils;
-using TorriNix.Revit.FramingExtensions4D.Utilities;
 using TorriNix.WorkshopDrawings.Assembly.Log;
 using Autodesk.Revit.DB;
 using System.Text;

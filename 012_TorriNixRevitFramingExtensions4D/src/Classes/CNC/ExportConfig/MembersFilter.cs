@@ -19,7 +19,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
    {
 		#region Fields New
 
-		private FilteringBy3ViewModel<Element, Parameter, object> _filterRulesVm = null;
+		private FilteringBy3ViewModel<Element, Parameter, object> _filterRulesVm = new FilteringBy3ViewModel<Element, Parameter, object>();
 
 		#endregion
 
@@ -67,8 +67,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		/// </summary>
 		private void ExecuteShowFiltersCommand(object param)
 		{
-			// Any exception, including a null FilterRulesVm, is swallowed, so a failure leaves
-			// FilterRules as it was.
+			// Any exception is swallowed, so a failure leaves FilterRules as it was.
 			try
 			{
 				var wnd = new ThreeFilterWindow();

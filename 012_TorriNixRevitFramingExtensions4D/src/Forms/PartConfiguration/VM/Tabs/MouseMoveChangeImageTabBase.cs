@@ -47,6 +47,15 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         {
         }
 
+        public MouseMoveChangeImageTabBase(
+            WeakAction<TreeViewTabProviderWithAddRemove> addTabAction,
+            WeakAction<TreeViewTabProviderWithAddRemove> removeTabAction,
+            WeakFunc<bool> canAddTab,
+            WeakFunc<bool> canRemoveTab) :
+            base(addTabAction, removeTabAction, canAddTab, canRemoveTab)
+        {
+        }
+
         /// <summary>
         /// Subclass constructors call this after setting BaseImagePath and BaseImageName. Called
         /// earlier, it would build URIs from the empty defaults.

@@ -1,5 +1,6 @@
 using TorriNix.CommonControls.UI.TreeConfiguration.Classes;
 using TorriNix.Revit.FramingExtensions4D.Classes.Utils;
+using TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using TorriNix.Wpf.Extensions.EventsHandlers.WeakAction;
 using System;
 using System.Runtime.InteropServices;

@@ -1,6 +1,5 @@
 using TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 using TorriNix.Revit.FramingExtensions4D.Classes.Utils;
-using TorriNix.Revit.FramingExtensions4D.Forms.ExportMark.VM;
 
 namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {

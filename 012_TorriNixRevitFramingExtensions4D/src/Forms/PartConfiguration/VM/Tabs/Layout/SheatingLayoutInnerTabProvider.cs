@@ -1,5 +1,4 @@
 using TorriNix.Revit.FramingExtensions4D.Classes.Utils;
-using TorriNix.Revit.FramingExtensions4D.Forms.ExportMark.VM;
 using System.Text;
 
 namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout

@@ -1,6 +1,5 @@
 using TorriNix.CommonControls.UI.TreeConfiguration.Classes;
 using TorriNix.Revit.FramingExtensions4D.Classes.Utils;
-using TorriNix.Revit.FramingExtensions4D.Forms.ExportMark.VM;
 
 namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
 {

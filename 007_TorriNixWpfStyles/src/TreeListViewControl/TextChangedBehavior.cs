@@ -1,11 +1,9 @@
-using System.Windows;
-
 namespace TorriNix.TreeListViewControl.TreeListViewCustom
 {
     /// <summary>
     /// Behaviour attached to a tree list view's text boxes.
     /// </summary>
-    public class TextChangedBehavior : DependencyObject
+    public class TextChangedBehavior
     {
     }
 }

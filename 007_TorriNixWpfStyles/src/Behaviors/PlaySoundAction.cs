@@ -1,11 +1,9 @@
-using System.Windows;
-
 namespace TorriNix.Microsoft.Xaml.Behaviors.Media
 {
     /// <summary>
     /// Behaviour action that plays a sound.
     /// </summary>
-    public class PlaySoundAction : DependencyObject
+    public class PlaySoundAction
     {
     }
 }
