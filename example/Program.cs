@@ -2,7 +2,12 @@ using System;
 using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using TorriNix.CommonControls.UI.TreeConfiguration.Classes;
 using TorriNix.Revit.Extentions.Forms;
+using TorriNix.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
+using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses;
+using TorriNix.Revit.FramingExtensions4D.Forms;
+using TorriNix.Revit.FramingExtensions4D.Forms.SmartAssemblies.DimensioningConfig;
 using TorriNix.Utilities.AppDomainUtils;
 using TorriNix.Utilities.ColorUtilities;
 
@@ -39,5 +44,23 @@ public static class Program
 
         ColorRGB colour = ColorRGB.FromHSL(0.6, 0.5, 0.4);
         Console.WriteLine($"HSL(0.6, 0.5, 0.4) = RGB({colour.R}, {colour.G}, {colour.B})");
+
+        var floorTree = new TreeNodesInfoVM(FrameHostType.FloorFrame);
+        foreach (var node in new[] { floorTree.CommonSettings, floorTree.WindowFraming, floorTree.DoorFraming, floorTree.Ridge, floorTree.Nogging2 })
+        {
+            Console.WriteLine($"floor tree node: {node.DisplayName} (visible: {node.IsVisible}, preview: {node.PreviewResourceImage})");
+        }
+
+        var settings = new SmartAssembliesSettingsVM();
+        var smartAssemblies = new SmartAssembliesTreeWindowVM(settings);
+        settings.PositioningRule = DimensionPositioningRules.NorthSouth;
+        settings.JoinOpeningsInOneLine = true;
+        foreach (var node in smartAssemblies.TreeNodes)
+        {
+            foreach (TreeViewTabProviderBase tab in node.TabsProvider)
+            {
+                Console.WriteLine($"{node.Name} / {tab.DisplayName}: {tab.TabInnerImage}");
+            }
+        }
     }
 }

@@ -74,7 +74,7 @@ public class FramingTreesTests
     {
         var floor = new TreeNodesInfoVM(FrameHostType.FloorFrame);
         Assert.Equal((FrameHostType.FloorFrame, "Rim Joist", false), (floor.Ft, floor.Ridge.DisplayName, floor.DoorFraming.IsVisible));
-        Assert.Equal(("FloorOpeningFrame", "Bridging"), (floor.OpeningFraming.PreviewResourceImage, floor.Nogging2.PreviewResourceImage));
+        Assert.Equal(("FloorOpeningFrame", "FloorWindowFraming", "Bridging"), (floor.OpeningFraming.PreviewResourceImage, floor.WindowFraming.PreviewResourceImage, floor.Nogging2.PreviewResourceImage));
         Assert.EndsWith(@"\Tree\FloorFrame\ContinuousNoging.png", floor.Nogging2.ResourceImage);
         Assert.Equal("Wall Framing", floor.WallFraming.DisplayName);
         Assert.Equal("Free End Connection", new TreeNodesInfoVM(FrameHostType.WallFrame).FConnection.DisplayName);

@@ -1,18 +1,12 @@
-using TorriNix.Revit.FramingExtensions4D.Classes.Mark;
-
 namespace TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel
 {
     /// <summary>
     /// Settings tab of one nogging row; Index is the row's place among the noggings, from 0.
     /// </summary>
-    public class NoggingInfoVM : IRuleParameterExtendedProvider
+    public class NoggingInfoVM : RuleParameterExtendedProviderBase
     {
         private static readonly string[] RomanNumbers = { "I", "II", "III", "IV", "V", "VI", "VII", "VIII", "IX", "X" };
 
-        public string TAG { get; set; }
-        public string GroupName { get; set; }
-        public StudType StudsType { get; set; }
-        public string DisplayName { get; set; }
         public int Index { get; set; }
 
         /// <summary>
