@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Resources;
 
 namespace TorriNix.Utilities.Properties
@@ -13,10 +12,8 @@ namespace TorriNix.Utilities.Properties
         internal static ResourceManager ResourceManager =>
             _resourceManager ??= new ResourceManager("TorriNix.Utilities.Properties.Resources", typeof(Resources).Assembly);
 
-        internal static CultureInfo Culture { get; set; }
+        internal static string ApplicationData_ProductH37 => ResourceManager.GetString(nameof(ApplicationData_ProductH37));
 
-        internal static string ApplicationData_ProductH37 => ResourceManager.GetString(nameof(ApplicationData_ProductH37), Culture);
-
-        internal static string ApplicationData_SubProductH37 => ResourceManager.GetString(nameof(ApplicationData_SubProductH37), Culture);
+        internal static string ApplicationData_SubProductH37 => ResourceManager.GetString(nameof(ApplicationData_SubProductH37));
     }
 }

@@ -26,8 +26,6 @@ namespace TorriNix.Wpf.Extensions.EventsHandlers.WeakAction
             }
         }
 
-        public bool IsAlive => _static != null || _target.IsAlive;
-
         protected bool TryInvoke(object[] arguments, out object result)
         {
             result = null;
