@@ -108,6 +108,8 @@ public class SmallPartsTests
     {
         ColorRGB red = ColorRGB.FromHSL(0, 1, 0.5);
         Assert.Equal((255, 0, 0, 255), (red.R, red.G, red.B, red.A));
+        red = ColorRGB.FromHSL(1.0, 1, 0.5);
+        Assert.Equal((255, 0, 0), (red.R, red.G, red.B));
         ColorRGB color = ColorRGB.FromHSLA(0.25, 0.5, 0.25, 0.5);
         Assert.Equal((64, 96, 32, 128), (color.R, color.G, color.B, color.A));
         Assert.Equal(0.25f, color.H, 2);

@@ -104,8 +104,8 @@ namespace TorriNix.Utilities.ColorUtilities
                 M = L + L - V;
                 //Calc Saturation Value
                 SV = (V - M) / V;
-                // Rotate H to get it into "0" range
-                H *= 6.0;
+                // Rotate H to get it into "0" range; H = 1 is the same hue as 0
+                H = H * 6.0 % 6.0;
                 // Calc Sextant # and Fractional Value
                 Sextant = (int)H;
                 // Example H=0.25: H becomes 1.5, Sextant 1, fract 0.5, so G is the peak and R
