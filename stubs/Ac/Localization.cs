@@ -1,8 +1,10 @@
 // Stand-in for Ac.Mui.Localization, an outside localization library not served by any registry.
-// Strings are looked up in an assembly's string resources (the given assembly, else the calling
-// one) for the current UI culture, falling back to the default value.
+// Strings are looked up in an assembly's string resources (the given assembly; without one, the
+// calling assembly, then the other loaded ones) for the current UI culture, else the default value.
+using System;
 using System.ComponentModel;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Resources;
 using System.Runtime.CompilerServices;
@@ -15,7 +17,10 @@ namespace Ac.Mui
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetString(string code, string defaultValue = "")
         {
-            return GetString(Assembly.GetCallingAssembly(), code, defaultValue);
+            var calling = Assembly.GetCallingAssembly();
+            return Find(calling, code) ?? AppDomain.CurrentDomain.GetAssemblies()
+                .Where(assembly => assembly != calling && !assembly.IsDynamic)
+                .Select(assembly => Find(assembly, code)).FirstOrDefault(text => text != null) ?? defaultValue;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -26,13 +26,17 @@ public class LocalizationTests
     }
 
     [Fact]
-    public void TranslateFallsBackToDefaultThenAddsPostfixAndUpperCases()
+    public void TranslateFindsKeysInLoadedPartsElseFallsBackThenAddsPostfixAndUpperCases()
     {
         var translate = new TranslateExtension("missingKey", "Width") { Postfix = ":" };
         Assert.Equal("Width:", translate.ProvideValue(null));
         translate.ToUpper = true;
         Assert.Equal("WIDTH:", translate.ProvideValue(null));
         Assert.Equal("", new TranslateExtension { Key = "missingKey" }.ProvideValue(null));
+        // A key held only by a loaded part's string resources is found there.
+        _ = typeof(TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig.NailingSettingsXAxis).Assembly;
+        var bracing = new TranslateExtension("globalCaptionBracing", "DEFAULT") { Postfix = ":", ToUpper = true };
+        Assert.Equal("BRACING:", bracing.ProvideValue(null));
     }
 
     [Fact]
