@@ -138,6 +138,9 @@ public class ApplicationDataTests : IDisposable
         string copy = CopyFile2IsolatedStorage(GetFilePath("new.txt"), "copy.txt");
         Assert.Equal("x", File.ReadAllText(copy));
         Assert.Equal(string.Empty, CopyFile2IsolatedStorage(Path.Combine(_root, "none.txt"), "copy.txt"));
+        Assert.Equal("x", File.ReadAllText(copy));
+        RenameFile("none.txt", "new.txt");
+        Assert.True(File.Exists(GetFilePath("new.txt")));
 
         DeleteFile("new.txt");
         Assert.False(File.Exists(GetFilePath("new.txt")));
@@ -162,6 +165,7 @@ public class ApplicationDataTests : IDisposable
         File.WriteAllText(GetFileName("broken.xml", false), "<Settings><Width>");
         Assert.Null(ApplicationData.DeserializeXml(typeof(Settings), "broken.xml", true));
         Assert.ThrowsAny<Exception>(() => ApplicationData.DeserializeXml(typeof(Settings), "broken.xml"));
+        Assert.ThrowsAny<Exception>(() => ApplicationData.DeserializeXml(typeof(Settings), "broken.xml", false));
 
         string foreign = GetFileName("foreign.xml", false);
         File.WriteAllText(foreign, "<Other />");

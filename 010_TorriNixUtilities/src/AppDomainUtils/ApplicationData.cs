@@ -616,8 +616,8 @@ namespace TorriNix.Utilities.AppDomainUtils
 
 
         /// <summary>
-        /// Any error while locating or reading gives null, so an unreadable file looks the same as
-        /// a missing one.
+        /// A missing file gives null. With catchExceptions an error while locating or reading also
+        /// gives null; without it the error reaches the caller.
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
@@ -627,7 +627,7 @@ namespace TorriNix.Utilities.AppDomainUtils
                 object obj = (File.Exists(str) ? TorriNix.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, str, false, false) : null);
                 return obj;
             }
-            catch (Exception exx)
+            catch (Exception exx) when (catchExceptions)
             {
                 return null;
             }
@@ -648,16 +648,16 @@ namespace TorriNix.Utilities.AppDomainUtils
             return ApplicationData.GetFileName(sFileName, false);
         }
         /// <summary>
-        /// Copy then delete; the destination is cleared first so File.Copy does not fail on an
-        /// existing file. Failures are ignored and may leave both files.
+        /// Copy then delete; the copy overwrites an existing destination, so a failed copy leaves
+        /// it as it was. Failures are ignored and may leave both files.
         /// </summary>
         public static void RenameFile(string pathOld, string pathNew)
         {
             try
             {
                 string oldFile = ApplicationData.GetFileName(pathOld, false);
-                string newFile = ApplicationData.GetFileName(pathNew, true);
-                File.Copy(oldFile, newFile);
+                string newFile = ApplicationData.GetFileName(pathNew, false);
+                File.Copy(oldFile, newFile, true);
                 File.Delete(oldFile);
             }
             catch (Exception)
@@ -737,10 +737,10 @@ namespace TorriNix.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string CopyFile2IsolatedStorage(string sourceFullFileName, string destinationFileName)
         {
-            string destFullFileName = ApplicationData.GetFileName(destinationFileName, true);
+            string destFullFileName = ApplicationData.GetFileName(destinationFileName, false);
             try
             {
-                File.Copy(sourceFullFileName, destFullFileName);
+                File.Copy(sourceFullFileName, destFullFileName, true);
                 return destFullFileName;
             }
             catch
