@@ -26,7 +26,7 @@ public class FramingTreesTests
     {
         var settings = new SmartAssembliesSettingsVM();
         var vm = new SmartAssembliesTreeWindowVM(settings);
-        Assert.Equal(new[] { "MainElementGeometry", "SmartDimensions", "DimPriority", "DimPriority" },
+        Assert.Equal(new[] { "MainElementGeometry", "SmartDimensions", "DimPriority", "NotePositioning" },
             new[] { vm.TreeNodes[0].TAG, vm.TreeNodes[1].TAG, vm.TreeNodes[2].TAG, vm.TreeNodes[3].TAG });
         Assert.Equal(6, vm.TreeNodes[0].TabsProvider.Count);
         Assert.Equal("Smart Dimensions", vm.TreeNodes[1].TabsProvider[0].DisplayName);
@@ -130,6 +130,7 @@ public class FramingTreesTests
     [InlineData(ConfigurationType.Batting, FrameHostType.WallFrame, "WindowFraming", StudType.HeaderStud, "BattenWindowFraming_Header")]
     [InlineData(ConfigurationType.Wood, FrameHostType.WallFrame, "DoorFraming", StudType.SillStud, "WindowFraming_Sill")]
     [InlineData(ConfigurationType.Wood, FrameHostType.FloorFrame, "Bottom_Plate_Cut", StudType.BottomStud, "FloorWallFraming_Bottom_Plate_Cut")]
+    [InlineData(ConfigurationType.Wood, FrameHostType.RoofFrame, "WindowFraming", StudType.HeaderStud, "RoofWindowFraming_Header")]
     [InlineData(ConfigurationType.Siding, FrameHostType.WallFrame, "Nogging", StudType.NoggingStud, "LogNogging")]
     [InlineData(ConfigurationType.Wood, FrameHostType.WallFrame, "WallFraming", StudType.KingStud, "OpeningFrame")]
     public void PreviewKeyComesFromConfigurationHostTagAndStudType(ConfigurationType ct, FrameHostType ft, string tag, StudType stud, string key)

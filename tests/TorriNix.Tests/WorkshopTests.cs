@@ -10,7 +10,7 @@ using Xunit;
 public class WorkshopTests
 {
     [Fact]
-    public void ViewGetsAFreeNameWhileATakenOneIsLeftWithoutRetries()
+    public void ViewGetsAFreeNameWhileATakenOneIsLoggedWithoutRetries()
     {
         var document = new Document();
         new View(document, "A-Plan");
@@ -20,11 +20,12 @@ public class WorkshopTests
 
         Assert.True(config.SetViewName(view, "Wall 1", "A-"));
         Assert.Equal("A-Wall 1", view.Name);
-        Assert.True(config.SetViewName(view, "Plan", "A-"));
-        Assert.Equal("A-Wall 1", view.Name);
         Assert.True(config.SetViewName(null, "Plan"));
         Assert.True(config.SetViewName(view, " "));
         Assert.Empty(AssemblyErrorLoger.Items);
+        Assert.False(config.SetViewName(view, "Plan", "A-"));
+        Assert.Equal("A-Wall 1", view.Name);
+        Assert.Single(AssemblyErrorLoger.Items);
     }
 
     [Fact]

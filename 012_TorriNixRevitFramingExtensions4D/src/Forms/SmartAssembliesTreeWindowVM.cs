@@ -189,7 +189,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
             tabCollectionNotePositioning.Add(notePositioningTab);
 
 
-            var dimNotePositioningNode = new TreeViewNodeProvider(NotePositioningNodeName, tabCollectionNotePositioning, "DimPriority");
+            var dimNotePositioningNode = new TreeViewNodeProvider(NotePositioningNodeName, tabCollectionNotePositioning, "NotePositioning");
             dimNotePositioningNode.ImageResourceName = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\NotePositioning.png";
             TreeNodes.Add(dimNotePositioningNode);
 

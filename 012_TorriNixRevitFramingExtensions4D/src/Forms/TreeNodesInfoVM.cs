@@ -1023,6 +1023,9 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                     {
                         case FrameHostType.WallFrame:
                             break;
+                        case FrameHostType.RoofFrame:
+                            additionalTag = "Roof";
+                            break;
                         default:
                             additionalTag = "Floor";
                             break;

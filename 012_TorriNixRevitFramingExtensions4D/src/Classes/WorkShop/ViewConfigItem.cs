@@ -9,8 +9,8 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.WorkShop
     public class ViewConfigItem
     {
         /// <summary>
-        /// Returns false only when the final name differs from prefix + name; a null view, a blank
-        /// prefix + name, or any exception returns true.
+        /// Returns false when the final name differs from prefix + name, a taken name included; a
+        /// null view, a blank prefix + name, or any other exception returns true.
         /// </summary>
         public bool SetViewName(View view, string name, string viewNamePrefix = "", bool tryToSetOtherNameIfFailedToSetPassedOne = false, bool addErrorsToLog = true)
         {
@@ -54,7 +54,15 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.WorkShop
                     }
                     else
                     {
-                        view.SetViewName(viewNamePrefix + name);
+                        // A failed set, such as a taken name, leaves the old name for the check
+                        // below.
+                        try
+                        {
+                            view.SetViewName(viewNamePrefix + name);
+                        }
+                        catch
+                        {
+                        }
                     }
 
                     // Compares against the requested name, so a numbered alternative that was set

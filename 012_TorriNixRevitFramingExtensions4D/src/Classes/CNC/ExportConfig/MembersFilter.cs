@@ -67,7 +67,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		/// </summary>
 		private void ExecuteShowFiltersCommand(object param)
 		{
-			// Any exception is swallowed, so a failure leaves FilterRules as it was.
+			// Any exception is shown to the user and leaves FilterRules as it was.
 			try
 			{
 				var wnd = new ThreeFilterWindow();
@@ -79,8 +79,9 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 					FilterRules = PersitedFilterWithBooleanOperationManager<Element, Parameter>.Convert(FilterRulesVm);
 				}
 			}
-			catch
+			catch (System.Exception ex)
 			{
+				Autodesk.Revit.UI.TaskDialog.Show("Error", ex.Message);
 			}
 		}
 
