@@ -17,7 +17,7 @@ namespace TorriNix.Wpf.Controls
         {
             internal static readonly ResourceDictionary Resources = new ResourceDictionary
             {
-                Source = new Uri("pack://application:,,,/TorriNix.Wpf.Controls;component/src/Resources/SharedResources.xaml", UriKind.Absolute)
+                Source = new Uri("pack://application:,,,/TorriNix.Wpf.Controls;component/Resources/SharedResources.xaml", UriKind.Absolute)
             };
         }
     }
