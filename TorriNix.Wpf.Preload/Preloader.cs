@@ -31,19 +31,18 @@ public static class Preloader
     public static void Load()
     {
         // Each instance is created only for the side effects of constructing it and is then
-        // dropped. The discard-style names keep each one distinct in the same scope.
-        Extensions.WpfStylesPreload _ = new();
-        Styles.WpfStylesPreload __ = new();
-        Controls.Preload ___ = new();
-        Common.Preload ____ = new();
-        // Ac is used as the code shows it.
-        Ac.WpfControls.IntegerUpDown _____ = new();
-        TextChangedBehavior ______ = new();
-        HelpItem _______ = new();
-        PlaySoundAction ________ = new();
+        // dropped.
+        _ = new Extensions.WpfStylesPreload();
+        _ = new Styles.WpfStylesPreload();
+        _ = new Controls.Preload();
+        _ = new Common.Preload();
+        _ = new Ac.WpfControls.IntegerUpDown();
+        _ = new TextChangedBehavior();
+        _ = new HelpItem();
+        _ = new PlaySoundAction();
         // The event exists only to warm up the analytics type. Its placeholder arguments are never
         // sent or used, and the result is thrown away.
-        TelemetryEvent telemetryEventKey = TelemetryEvent.Create("dummy", "dummy", 1);
+        _ = TelemetryEvent.Create("dummy", "dummy", 1);
     }
 
     #endregion Methods
