@@ -36,7 +36,7 @@ public static class Program
         var read = (WallSettings)ApplicationData.DeserializeXml(typeof(WallSettings), @"Example\wall.xml");
         Console.WriteLine($"read back: {read.Name}, {read.Height}");
 
-        var failures = new FailuresAccessor("Create type", new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>>
+        var failures = new FailuresAccessor(new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>>
         {
             [new FailureMessageAccessor(BuiltInFailures.FamilyFailures.CannotMakeTypeCB)] = new List<FailureResolutionType>()
         });

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Autodesk.Revit.DB;
 using TaskDialog = Autodesk.Revit.UI.TaskDialog;
 
@@ -8,10 +7,7 @@ public class CantReplaceWarningSwallower : IFailuresPreprocessor
 {
     public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor)
     {
-        List<FailureResolutionType> failureResolutionTypeSet = [];
-        List<FailureMessageAccessor> failureMessageAccessorSet = [];
         var failureMessages = failuresAccessor.GetFailureMessages();
-        failuresAccessor.GetTransactionName();
         foreach (var current in failureMessages)
         {
             // Three or more attempted resolutions for one message means the failure is not

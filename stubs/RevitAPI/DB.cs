@@ -195,18 +195,14 @@ namespace Autodesk.Revit.DB
     /// </summary>
     public class FailuresAccessor
     {
-        private readonly string _transactionName;
         private readonly Dictionary<FailureMessageAccessor, IList<FailureResolutionType>> _messages;
 
-        public FailuresAccessor(string transactionName, Dictionary<FailureMessageAccessor, IList<FailureResolutionType>> messages)
+        public FailuresAccessor(Dictionary<FailureMessageAccessor, IList<FailureResolutionType>> messages)
         {
-            _transactionName = transactionName;
             _messages = messages;
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => new List<FailureMessageAccessor>(_messages.Keys);
-
-        public string GetTransactionName() => _transactionName;
 
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor failureMessage) => _messages[failureMessage];
     }

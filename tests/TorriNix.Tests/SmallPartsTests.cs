@@ -60,7 +60,7 @@ public class SmallPartsTests
     }
 
     private static FailuresAccessor Failures(FailureDefinitionId id, params FailureResolutionType[] attempted) =>
-        new FailuresAccessor("Place", new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>>
+        new FailuresAccessor(new Dictionary<FailureMessageAccessor, IList<FailureResolutionType>>
         {
             [new FailureMessageAccessor(id)] = attempted
         });
