@@ -42,8 +42,6 @@ namespace TorriNix.Wpf.Controls.Converters
             {
                 BitmapImage iconSource = _default;
 
-                iconSource = _default;
-
                 // Binding a window itself as the value sets its icon as a side effect, besides
                 // returning the image to the binding target.
                 if (value is Window window)

@@ -1,5 +1,3 @@
-using System.Windows.Markup;
-
 namespace TorriNix.Wpf.Controls.CustomControls.TextBoxes
 {
     public enum IconPlacement
