@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using TorriNix.Utilities.FileUtils;
+using TorriNix.Utilities.SerializationUtils;
 using Autodesk.Revit.UI;
 
 namespace TorriNix.Utilities.AppDomainUtils
@@ -57,9 +59,9 @@ namespace TorriNix.Utilities.AppDomainUtils
         {
             string folder = GetApplicationDataAndToolFolder();
             folder = Path.Combine(folder, folderName);
-            if (createIfNotExist && !TorriNix.Utilities.InputOutputUtilities.DirectoryExists(folder))
+            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(folder))
             {
-                TorriNix.Utilities.InputOutputUtilities.CreateDirectory(folder);
+                InputOutputUtilities.CreateDirectory(folder);
             }
             return folder;
         }
@@ -75,9 +77,9 @@ namespace TorriNix.Utilities.AppDomainUtils
             string subproduct = toolName;
             string AppDataFolderProduct = Path.Combine(subfolder, subproduct);
             string T4RPath = Path.Combine(AppDataFolder, AppDataFolderProduct);
-            if (createIfNotExist && !TorriNix.Utilities.InputOutputUtilities.DirectoryExists(T4RPath))
+            if (createIfNotExist && !InputOutputUtilities.DirectoryExists(T4RPath))
             {
-                TorriNix.Utilities.InputOutputUtilities.CreateDirectory(T4RPath);
+                InputOutputUtilities.CreateDirectory(T4RPath);
             }
             return T4RPath;
         }
@@ -108,7 +110,7 @@ namespace TorriNix.Utilities.AppDomainUtils
             // The name is normalised before it is joined, since it may hold sub-folders as well as
             // the file name.
             FileName = StringUtils.PrepareFileName(FileName);
-            var AppDataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "");
+            var AppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productH37 = Properties.Resources.ApplicationData_ProductH37;
             string subproductH37 = Properties.Resources.ApplicationData_SubProductH37;
             string subfolder = ConfigAppDomain.GetValue("ApplicationData_ProductH37", productH37);
@@ -126,9 +128,9 @@ namespace TorriNix.Utilities.AppDomainUtils
             // FileName may carry sub-folders; joining and splitting again moves them into the
             // folder part. Example "Logs\a.xml" gives folder "<product>\<sub>\Logs" and file
             // "a.xml".
-            string tempAppDataFolderCrewPlan = Path.Combine(AppDataFolderProduct, FileName);
-            string pureFileName = Path.GetFileName(tempAppDataFolderCrewPlan);
-            AppDataFolderProduct = Path.GetDirectoryName(tempAppDataFolderCrewPlan);
+            string productFolderAndFileName = Path.Combine(AppDataFolderProduct, FileName);
+            string pureFileName = Path.GetFileName(productFolderAndFileName);
+            AppDataFolderProduct = Path.GetDirectoryName(productFolderAndFileName);
             var FullPath = Path.Combine(AppDataFolder, AppDataFolderProduct);
             if (!Directory.Exists(FullPath))
             {
@@ -163,7 +165,7 @@ namespace TorriNix.Utilities.AppDomainUtils
                             {
                                 File.Delete(fileName);
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do
@@ -267,7 +269,7 @@ namespace TorriNix.Utilities.AppDomainUtils
                             {
                                 File.Delete(fileName);
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do
@@ -332,13 +334,11 @@ namespace TorriNix.Utilities.AppDomainUtils
             var AppDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productH37 = Properties.Resources.ApplicationData_ProductH37;
             string subfolder = ConfigAppDomain.GetValue("ApplicationData_ProductH37", productH37);
-            // Joining with an empty string leaves the product folder name unchanged; files here
-            // sit directly under the product folder, not the sub-product.
-            var AppDataFolderCrewPlan = Path.Combine(subfolder, ""); 
-            string fullPathWithFolder = Path.Combine(AppDataFolder, AppDataFolderCrewPlan);
+            // Files here sit directly under the product folder, not the sub-product.
+            string fullPathWithFolder = Path.Combine(AppDataFolder, subfolder);
             if (!Directory.Exists(fullPathWithFolder))
             {
-                string[] Folder = AppDataFolderCrewPlan.Split('\\');
+                string[] Folder = subfolder.Split('\\');
                 string folderToCreate = AppDataFolder;
                 for (int i = 0; i <= Folder.Length - 1; i++)
                 {
@@ -366,7 +366,7 @@ namespace TorriNix.Utilities.AppDomainUtils
                             {
                                 File.Delete(fileName);
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 int i = 1;
                                 do
@@ -405,7 +405,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         public static void SerializeXml(object oSerializationObject, string sFileName)
         {
             string str = ApplicationData.GetFileName(sFileName, true);
-            TorriNix.Utilities.SerializationUtils.Serializer.SerializeXml(oSerializationObject, str);
+            Serializer.SerializeXml(oSerializationObject, str);
         }
 
         public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
@@ -429,13 +429,13 @@ namespace TorriNix.Utilities.AppDomainUtils
             // The full path is built by plain concatenation with a backslash, so sFileName may
             // itself hold sub-folders.
             var fullFilePath = ApplicationData.GetFullPath(path, sFileName, FileExistsAction.Delete);
-            TorriNix.Utilities.SerializationUtils.Serializer.SerializeXml(oSerializationObject, fullFilePath);
+            Serializer.SerializeXml(oSerializationObject, fullFilePath);
         }
 
         public static void DeleteFile(string sFileName)
         {
             string str = ApplicationData.GetFileName(sFileName, true);
-            TorriNix.Utilities.InputOutputUtilities.DeleteFile(str);
+            InputOutputUtilities.DeleteFile(str);
         }
 
         /// <summary>
@@ -445,8 +445,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         public static object DeserializeXml(Type oSerializationClass, string sFileName)
         {
             string str = ApplicationData.GetFileName(sFileName, false);
-            object obj = (File.Exists(str) ? TorriNix.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, str, false, false) : null);
-            return obj;
+            return File.Exists(str) ? Serializer.DeserializeXml(oSerializationClass, str, false, false) : null;
         }
 
         public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
@@ -454,8 +453,7 @@ namespace TorriNix.Utilities.AppDomainUtils
             var folder = Path.Combine(productFolder, subProductFolder);
             var source = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), folder);
             var str = ApplicationData.GetFullPath(source, sFileName, FileExistsAction.None);
-            object obj = (File.Exists(str) ? TorriNix.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, str, false, false) : null);
-            return obj;
+            return File.Exists(str) ? Serializer.DeserializeXml(oSerializationClass, str, false, false) : null;
         }
 
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
@@ -546,11 +544,11 @@ namespace TorriNix.Utilities.AppDomainUtils
                     }
                     File.Delete(tempFile);
                 }
-                catch (UnauthorizedAccessException exx)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -569,11 +567,11 @@ namespace TorriNix.Utilities.AppDomainUtils
                     }
                     File.Delete(tempFile);
                 }
-                catch (UnauthorizedAccessException exx)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -600,11 +598,11 @@ namespace TorriNix.Utilities.AppDomainUtils
                     }
                     File.Delete(tempFile);
                 }
-                catch (UnauthorizedAccessException exx)
+                catch (UnauthorizedAccessException)
                 {
                     return false;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -624,10 +622,9 @@ namespace TorriNix.Utilities.AppDomainUtils
             try
             {
                 string str = ApplicationData.GetFileName(sFileName, false);
-                object obj = (File.Exists(str) ? TorriNix.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, str, false, false) : null);
-                return obj;
+                return File.Exists(str) ? Serializer.DeserializeXml(oSerializationClass, str, false, false) : null;
             }
-            catch (Exception exx) when (catchExceptions)
+            catch (Exception) when (catchExceptions)
             {
                 return null;
             }
@@ -640,8 +637,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         /// <returns></returns>
         public static object DeserializeXmlFromPath(Type oSerializationClass, string fullPath, bool useCanDeserializeToCheck = false)
         {
-            object obj = (File.Exists(fullPath) ? TorriNix.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck) : null);
-            return obj;
+            return File.Exists(fullPath) ? Serializer.DeserializeXml(oSerializationClass, fullPath, false, useCanDeserializeToCheck) : null;
         }
         public static string GetFilePath(string sFileName)
         {
@@ -671,7 +667,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         /// <param name="fullPath"></param>
         public static void SerializeXmlWithPath(object oSerializationObject, string fullPath)
         {
-            TorriNix.Utilities.SerializationUtils.Serializer.SerializeXml(oSerializationObject, fullPath);
+            Serializer.SerializeXml(oSerializationObject, fullPath);
         }
         /// <summary>
         /// Serialize xml file from full path in file system. 
@@ -685,33 +681,30 @@ namespace TorriNix.Utilities.AppDomainUtils
             {
                 try
                 {
-                    var tempFile = TorriNix.Utilities.FileUtils.FileNameUtils.GetFileTempName(fullPath);
-                    var tempCreateDate = TorriNix.Utilities.FileUtils.FileInfoUtils.GetLastWriteTime(fullPath);
-                    // The two locals carry swapped names, but each value is set back to its own
-                    // kind: creation time to creation, last-write time to last-write.
-                    var tempWriteDate = TorriNix.Utilities.FileUtils.FileInfoUtils.GetCreationTime(fullPath);
-                    TorriNix.Utilities.SerializationUtils.Serializer.SerializeXml(oSerializationObject, tempFile);
-                    TorriNix.Utilities.FileUtils.FileInfoUtils.SetCreationTime(tempFile, tempWriteDate);
-                    TorriNix.Utilities.FileUtils.FileInfoUtils.SetLastWriteTime(tempFile, tempCreateDate);
-                    TorriNix.Utilities.InputOutputUtilities.CopyFile(tempFile, fullPath);
-                    TorriNix.Utilities.InputOutputUtilities.DeleteFile(tempFile);
+                    var tempFile = FileNameUtils.GetFileTempName(fullPath);
+                    var tempWriteDate = FileInfoUtils.GetLastWriteTime(fullPath);
+                    var tempCreateDate = FileInfoUtils.GetCreationTime(fullPath);
+                    Serializer.SerializeXml(oSerializationObject, tempFile);
+                    FileInfoUtils.SetCreationTime(tempFile, tempCreateDate);
+                    FileInfoUtils.SetLastWriteTime(tempFile, tempWriteDate);
+                    InputOutputUtilities.CopyFile(tempFile, fullPath);
+                    InputOutputUtilities.DeleteFile(tempFile);
                 }
                 catch 
                 {
-                    TorriNix.Utilities.SerializationUtils.Serializer.SerializeXml(oSerializationObject, fullPath);
+                    Serializer.SerializeXml(oSerializationObject, fullPath);
                 }
             }
             else
             {
-                TorriNix.Utilities.SerializationUtils.Serializer.SerializeXml(oSerializationObject, fullPath);
+                Serializer.SerializeXml(oSerializationObject, fullPath);
             }
         }
 
         public static string GetFolderPath(string productFolder, string subProductFolder)
         {
             var folder = Path.Combine(productFolder, subProductFolder);
-            var source = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), folder);
-            return source;
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), folder);
         }
         /// <summary>
         /// Delete a file by full path in windows file system
@@ -789,22 +782,22 @@ namespace TorriNix.Utilities.AppDomainUtils
             try
             {
                 IDictionary<string, string> libs = application.ControlledApplication.GetLibraryPaths();
-                var displayNameTrimed = "T4B " + displayName;
+                var prefixedDisplayName = "T4B " + displayName;
                 bool needToUpdate = false;
                 if (libs.ContainsKey(displayName))
                 {
                     libs.Remove(displayName);
                     needToUpdate = true;
                 }
-                if (libs.ContainsKey(displayNameTrimed))
+                if (libs.ContainsKey(prefixedDisplayName))
                 {
-                    libs.Remove(displayNameTrimed);
+                    libs.Remove(prefixedDisplayName);
                     needToUpdate = true;
                 }
-                displayNameTrimed = "T4R " + displayName;
-                if (libs.ContainsKey(displayNameTrimed))
+                prefixedDisplayName = "T4R " + displayName;
+                if (libs.ContainsKey(prefixedDisplayName))
                 {
-                    libs.Remove(displayNameTrimed);
+                    libs.Remove(prefixedDisplayName);
                     needToUpdate = true;
                 }
                 if (needToUpdate)

@@ -18,7 +18,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         /// <returns></returns>
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.LibraryPathFull", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.LibraryPathFull", "");
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.LibraryPath", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -54,7 +54,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("TorriNix.Domain.LibraryPath", "").ToString();
+                return ConfigAppDomain.GetValue("TorriNix.Domain.LibraryPath", "");
             }
             catch
             {
@@ -65,7 +65,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         {
             try
             {
-                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return ConfigAppDomain.GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -183,7 +183,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         }
         public static string GetComponentDisplayName()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ComponentDisplayName", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ComponentDisplayName", "");
         }
         public static void SetActiveFunction(string value)
         {
@@ -191,12 +191,12 @@ namespace TorriNix.Utilities.AppDomainUtils
         }
         public static string GetActiveFunction()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ActiveFunction", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ActiveFunction", "");
         }
         public static string GetComponentName()
         {
             // Falls back to "tools4revit" when no component name has been set.
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ComponentName", "tools4revit").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ComponentName", "tools4revit");
         }
         /// <summary>
         /// Displayed version for Help
@@ -208,7 +208,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         }
         public static string GetDisplayVersion()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.DisplayVersion", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.DisplayVersion", "");
         }
         /// <summary>
         /// Working folder path in ProgramData
@@ -221,7 +221,7 @@ namespace TorriNix.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ProgramDataForlder", "").ToString();
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.ProgramDataForlder", "");
         }
 
         /// <summary>
@@ -238,7 +238,7 @@ namespace TorriNix.Utilities.AppDomainUtils
                     HttpLinkLauncher.OpenLink(rt);
                 }
             }
-            catch (Exception exx)
+            catch (Exception)
             {
             }
         }
@@ -246,8 +246,7 @@ namespace TorriNix.Utilities.AppDomainUtils
         #region Help
         public static string GetHelpUrl(string defaultValue = "")
         {
-            string url = ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.HelpURL", defaultValue);
-            return url;
+            return ConfigAppDomain.GetValue("PelreLiaRevitBidExtentionsH37.HelpURL", defaultValue);
         }
 
         public static void SetComponentLibraryUnitType(string unitType)
