@@ -1,10 +1,15 @@
 using TorriNix.Revit.FramingExtensions4D.Classes.Utils;
 using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses;
 using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig;
+using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config;
 using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel;
+using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings;
+using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings;
+using TorriNix.Revit.FramingExtensions4D.Classes.Mark;
 using TorriNix.Revit.FramingExtensions4D.Forms.RP;
 using TorriNix.Wpf.Extensions.ObservableCollections;
 using System.Linq;
+using Autodesk.Revit.DB.Structure;
 
 namespace TorriNix.Revit.FramingExtensions4D.Forms
 {
@@ -22,14 +27,14 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// method or SetTo assigns it. GetPreviewImage chooses its preview-key prefix from this
         /// value.
         /// </summary>
-        FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct;
+        ConfigurationType ct;
         public FrameHostType Ft
         {
             get => this._ft;
             set => this._ft = value;
         }
 
-        public FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType Ct
+        public ConfigurationType Ct
         {
             get => ct;
             set => ct = value;
@@ -216,7 +221,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// host-specific values are applied. WallFrame keeps the field defaults. RoofFrame applies
         /// the roof node set. Every other host type falls to the floor node set.
         /// </summary>
-        public TreeNodesInfoVM(FrameHostType ft, Autodesk.Revit.DB.Structure.StructuralMaterialType mt = Autodesk.Revit.DB.Structure.StructuralMaterialType.Wood) : this()
+        public TreeNodesInfoVM(FrameHostType ft, StructuralMaterialType mt = StructuralMaterialType.Wood) : this()
         {
             this.Ft = ft;
             switch (ft)
@@ -239,7 +244,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
             // This block runs after the host-specific node set has been copied in, so it overrides
             // that set for concrete material. For non-wall hosts the block below replaces these
             // icons again, so there only the TAG and the preview key set here remain.
-            if (mt== Autodesk.Revit.DB.Structure.StructuralMaterialType.Concrete)
+            if (mt== StructuralMaterialType.Concrete)
             {
                 this._nogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Bridging.png";
                 this._nogging.TAG = "Nogging";
@@ -295,7 +300,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         {
             TreeNodesInfoVM floor = new TreeNodesInfoVM();
             floor.Ft = FrameHostType.FloorFrame;
-            floor.Ct = FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood;
+            floor.Ct = ConfigurationType.Wood;
             floor.CommonSettings.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Common_Settings.png";
             floor.WallFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Wall_Framing.png";
             floor.WindowFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\FloorFrame\\Window_Framing.png";
@@ -369,67 +374,67 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// </summary>
         public static TreeNodesInfoVM GetRoofInfo()
         {
-            TreeNodesInfoVM floor = new TreeNodesInfoVM();
-            floor.Ft = FrameHostType.RoofFrame;
-            floor.Ct = FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood;
-            floor.CommonSettings.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Common_Settings.png";
-            floor.WallFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Wall_Framing.png";
-            floor.WindowFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Window_Framing.png";
-            floor.DoorFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Door_Framing.png";
-            floor.OpeningFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Opening_Framing.png";
-            floor.LConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\L_Connections.png";
-            floor.TConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\T_Connections.png";
-            floor.FConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Free_End_Connection.png";
-            floor.VConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\V_Connections.png";
-            floor.Ridge.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Ridge.png";
-            floor.Nogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Noging.png";
-            floor.Nogging2.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
-            floor.VerticalNogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
-            floor.Brace.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Bracing.png";
+            TreeNodesInfoVM roof = new TreeNodesInfoVM();
+            roof.Ft = FrameHostType.RoofFrame;
+            roof.Ct = ConfigurationType.Wood;
+            roof.CommonSettings.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Common_Settings.png";
+            roof.WallFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Wall_Framing.png";
+            roof.WindowFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Window_Framing.png";
+            roof.DoorFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Door_Framing.png";
+            roof.OpeningFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Opening_Framing.png";
+            roof.LConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\L_Connections.png";
+            roof.TConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\T_Connections.png";
+            roof.FConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Free_End_Connection.png";
+            roof.VConnection.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\V_Connections.png";
+            roof.Ridge.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Ridge.png";
+            roof.Nogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Noging.png";
+            roof.Nogging2.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
+            roof.VerticalNogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\ContinuousNoging.png";
+            roof.Brace.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\Bracing.png";
 
-            floor.HorAdditionalElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddHor.png";
-            floor.VerAdditionalElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddVer.png";
-            floor.CutOpenings.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\CutOpenings.png";
-            floor.DetailsOnHorElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
-            floor.DetailsOnStud.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
-            floor.VertHolesElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\VerticalHoles.png";
+            roof.HorAdditionalElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddHor.png";
+            roof.VerAdditionalElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\AddVer.png";
+            roof.CutOpenings.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\CutOpenings.png";
+            roof.DetailsOnHorElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
+            roof.DetailsOnStud.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\DetailsOnHorizontal.png";
+            roof.VertHolesElements.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\RoofFrame\\VerticalHoles.png";
 
             // Full key, outside the prefixing block, so it is not prefixed again.
-            floor.CommonSettings.PreviewResourceImage = "RoofWallFrame";
-            floor.VerAdditionalElements.DisplayName = FramingLocalizationUtils.GetString("globalCaptionAdditionalStud");
-            floor.DetailsOnStud.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnStudFloor");
-            floor.DetailsOnHorElements.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnHorizontalFloor");
-            floor.CutOpenings.DisplayName = FramingLocalizationUtils.GetString("tabHorizontalServiceHolesFloor");
-            floor.VertHolesElements.DisplayName = FramingLocalizationUtils.GetString("tabVerticalServiceHolesFloor");
+            roof.CommonSettings.PreviewResourceImage = "RoofWallFrame";
+            roof.VerAdditionalElements.DisplayName = FramingLocalizationUtils.GetString("globalCaptionAdditionalStud");
+            roof.DetailsOnStud.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnStudFloor");
+            roof.DetailsOnHorElements.DisplayName = FramingLocalizationUtils.GetString("tabDetailsOnHorizontalFloor");
+            roof.CutOpenings.DisplayName = FramingLocalizationUtils.GetString("tabHorizontalServiceHolesFloor");
+            roof.VertHolesElements.DisplayName = FramingLocalizationUtils.GetString("tabVerticalServiceHolesFloor");
 
 
-            floor.WindowFraming.IsVisible = true;
-            floor.DoorFraming.IsVisible = false;
-            floor.Ridge.IsVisible = true;
-            floor.LConnection.IsVisible = false;
-            floor.TConnection.IsVisible = false;
-            floor.VConnection.IsVisible = false;
+            roof.WindowFraming.IsVisible = true;
+            roof.DoorFraming.IsVisible = false;
+            roof.Ridge.IsVisible = true;
+            roof.LConnection.IsVisible = false;
+            roof.TConnection.IsVisible = false;
+            roof.VConnection.IsVisible = false;
 
-            floor.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
+            roof.Ridge.DisplayName = FramingLocalizationUtils.GetString("globalCaptionRidgeStudFloor");
 
             // For example, "OpeningFrame" becomes "RoofOpeningFrame". Bracing again keeps its key
             // unprefixed.
             string type = "Roof";
-            floor.WallFraming.PreviewResourceImage = $"{type}{floor.WallFraming.PreviewResourceImage}";
-            floor.WindowFraming.PreviewResourceImage = $"{type}{floor.WindowFraming.PreviewResourceImage}";
-            floor.DoorFraming.PreviewResourceImage = $"{type}{floor.DoorFraming.PreviewResourceImage}";
-            floor.OpeningFraming.PreviewResourceImage = $"{type}{floor.OpeningFraming.PreviewResourceImage}";
-            floor.LConnection.PreviewResourceImage = $"{type}{floor.LConnection.PreviewResourceImage}";
-            floor.TConnection.PreviewResourceImage = $"{type}{floor.TConnection.PreviewResourceImage}";
-            floor.FConnection.PreviewResourceImage = $"{type}{floor.FConnection.PreviewResourceImage}";
-            floor.VConnection.PreviewResourceImage = $"{type}{floor.VConnection.PreviewResourceImage}";
-            floor.Ridge.PreviewResourceImage = $"{type}{floor.Ridge.PreviewResourceImage}";
-            floor.Nogging.PreviewResourceImage = $"{type}{floor.Nogging.PreviewResourceImage}";
-            floor.Nogging2.PreviewResourceImage = $"{type}{floor.Nogging2.PreviewResourceImage}";
-            floor.VerticalNogging.PreviewResourceImage = $"{type}{floor.VerticalNogging.PreviewResourceImage}";
-            floor.Brace.PreviewResourceImage = $"{floor.Brace.PreviewResourceImage}";
+            roof.WallFraming.PreviewResourceImage = $"{type}{roof.WallFraming.PreviewResourceImage}";
+            roof.WindowFraming.PreviewResourceImage = $"{type}{roof.WindowFraming.PreviewResourceImage}";
+            roof.DoorFraming.PreviewResourceImage = $"{type}{roof.DoorFraming.PreviewResourceImage}";
+            roof.OpeningFraming.PreviewResourceImage = $"{type}{roof.OpeningFraming.PreviewResourceImage}";
+            roof.LConnection.PreviewResourceImage = $"{type}{roof.LConnection.PreviewResourceImage}";
+            roof.TConnection.PreviewResourceImage = $"{type}{roof.TConnection.PreviewResourceImage}";
+            roof.FConnection.PreviewResourceImage = $"{type}{roof.FConnection.PreviewResourceImage}";
+            roof.VConnection.PreviewResourceImage = $"{type}{roof.VConnection.PreviewResourceImage}";
+            roof.Ridge.PreviewResourceImage = $"{type}{roof.Ridge.PreviewResourceImage}";
+            roof.Nogging.PreviewResourceImage = $"{type}{roof.Nogging.PreviewResourceImage}";
+            roof.Nogging2.PreviewResourceImage = $"{type}{roof.Nogging2.PreviewResourceImage}";
+            roof.VerticalNogging.PreviewResourceImage = $"{type}{roof.VerticalNogging.PreviewResourceImage}";
+            roof.Brace.PreviewResourceImage = $"{roof.Brace.PreviewResourceImage}";
 
-            return floor;
+            return roof;
         }
 
         /// <summary>
@@ -442,7 +447,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
             // The WallFrame constructor skips the floor and roof node sets, so the log icons below
             // replace the wall defaults directly.
             TreeNodesInfoVM framing = new TreeNodesInfoVM(FrameHostType.WallFrame);
-            framing.Ct = FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.WoodLog;
+            framing.Ct = ConfigurationType.WoodLog;
             framing.CommonSettings.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Common_Settings.png";
             framing.CommonSettings.PreviewResourceImage = "LogWallFrame";
             framing.WallFraming.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Log\\Wall_Framing.png";
@@ -499,7 +504,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// Nailer node set on the wall base. The configuration type comes from the caller, and it
         /// decides whether the horizontal nogging node is visible.
         /// </summary>
-        public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType cf)
+        public static TreeNodesInfoVM GetNailerInfo(FrameHostType ft, ConfigurationType cf)
         {
             TreeNodesInfoVM framing = new TreeNodesInfoVM(FrameHostType.WallFrame);
 
@@ -547,7 +552,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetVerticalSidingInfo(FrameHostType ft)
         {
             TreeNodesInfoVM framing = GetSidingInfo(ft);
-            framing.Ct = FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.VerticalSiding;
+            framing.Ct = ConfigurationType.VerticalSiding;
             framing.CommonSettings.PreviewResourceImage = "VerticalSidingWallFrame";
             framing.OpeningFraming.PreviewResourceImage = "VerticalSidingOpeningFrame";
             framing.FConnection.PreviewResourceImage = "VerticalSidingOpeningFrame";
@@ -574,7 +579,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetSidingInfo(FrameHostType ft)
         {
             TreeNodesInfoVM framing = GetLogInfo(ft);
-            framing.Ct = FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Siding;
+            framing.Ct = ConfigurationType.Siding;
             framing.CommonSettings.PreviewResourceImage = "SidingWallFrame";
             // The second argument is handed to GetString together with the key. For non-wall hosts
             // this caption is replaced in the switch below.
@@ -617,7 +622,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                     framing.Brace.ResourceImage = $"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\{type}_Flooring\\Bracing.png";
                     // Repeats the key set above, so the flooring preview holds even if the lines
                     // in between change.
-                    framing.CommonSettings.PreviewResourceImage = $"FlooringWallFrame";
+                    framing.CommonSettings.PreviewResourceImage = "FlooringWallFrame";
 
                     framing.WallFraming.IsVisible = true;
                     framing.WindowFraming.IsVisible = true;
@@ -647,12 +652,12 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                     break;
                 case FrameHostType.WallFrame:
                     framing.VerticalNogging.PreviewResourceImage = "VerticalSidingOpeningFrame";
-                    framing.VerticalNogging.ResourceImage = $"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
+                    framing.VerticalNogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\Noging.png";
                     framing.Nogging2.PreviewResourceImage = "NoggingNotAlternating";
-                    framing.Nogging2.ResourceImage = $"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
+                    framing.Nogging2.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Noging.png";
                     // VerticalNogging.ResourceImage is assigned twice in this case.
                     // VerticalNoging.png is the one that remains.
-                    framing.VerticalNogging.ResourceImage = $"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
+                    framing.VerticalNogging.ResourceImage = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\VerticalSiding\\VerticalNoging.png";
                     framing.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
                     framing.LConnection.PreviewResourceImage = "LogOpeningFrame";
                     framing.TConnection.PreviewResourceImage = "LogOpeningFrame";
@@ -689,16 +694,16 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// <summary>
         /// The configuration type is accepted but the result depends only on IsConcreteVisible.
         /// </summary>
-        private static bool IsRidgeVisible(FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct)
+        private static bool IsRidgeVisible(ConfigurationType ct)
         {
             return IsConcreteVisible();
         }
 
-        private static bool IsBraceVisible(FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct)
+        private static bool IsBraceVisible(ConfigurationType ct)
         {
             return IsConcreteVisible();
         }
-        private static bool IsHorizontalNoggingVisible(FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct)
+        private static bool IsHorizontalNoggingVisible(ConfigurationType ct)
         {
             return IsConcreteVisible();
         }
@@ -720,7 +725,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         public static TreeNodesInfoVM GetBattenInfo(FrameHostType ft)
         {
             TreeNodesInfoVM framing = GetSidingInfo(ft);
-            framing.Ct = FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Batting;
+            framing.Ct = ConfigurationType.Batting;
             framing.CommonSettings.PreviewResourceImage = "SidingWallFrame";
 
             // Fixed caption. Both switch branches replace it: with "Batten" for non-wall hosts and
@@ -1000,25 +1005,25 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// "WindowFraming" and HeaderStud gives "BattenWindowFraming_Header". Wood on a wall gives
         /// "WindowFraming_Header".
         /// </summary>
-        public string GetPreviewImage(string tag, FramingExtensions4D.Classes.Mark.StudType studType)
+        public string GetPreviewImage(string tag, StudType studType)
         {
             string additionalTag = "";
             // Configuration types not listed here, and Wood on a wall host, leave the prefix
             // empty, so those keys are unprefixed.
             switch (this.Ct)
             {
-                case FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.VerticalSiding:
+                case ConfigurationType.VerticalSiding:
                     additionalTag = "VerticalSiding";
                     break;
-                case FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.WoodLog:
-                case FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Siding:
+                case ConfigurationType.WoodLog:
+                case ConfigurationType.Siding:
                     // Siding shares the log preview images.
                     additionalTag = "Log";
                     break;
-                case FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Batting:
+                case ConfigurationType.Batting:
                     additionalTag = "Batten";
                     break;
-                case FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType.Wood:
+                case ConfigurationType.Wood:
                     switch (this.Ft)
                     {
                         case FrameHostType.WallFrame:
@@ -1042,22 +1047,22 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                     case "WindowFraming":
                         switch (studType)
                         {
-                            case FramingExtensions4D.Classes.Mark.StudType.HeaderStud:
-                            case FramingExtensions4D.Classes.Mark.StudType.TopSupportHeaderStud:
+                            case StudType.HeaderStud:
+                            case StudType.TopSupportHeaderStud:
                                 return $"{additionalTag}WindowFraming_Header";
-                            case FramingExtensions4D.Classes.Mark.StudType.KingStud:
+                            case StudType.KingStud:
                                 return $"{additionalTag}WindowFraming_King_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.SillStud:
+                            case StudType.SillStud:
                                 return $"{additionalTag}WindowFraming_Sill";
-                            case FramingExtensions4D.Classes.Mark.StudType.TrimmerStud:
+                            case StudType.TrimmerStud:
                                 return $"{additionalTag}WindowFraming_Trimmer_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.TopTrimmerStud:
+                            case StudType.TopTrimmerStud:
                                 return $"{additionalTag}WindowFraming_Top_Trimmer_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.BottomCripleStud:
+                            case StudType.BottomCripleStud:
                                 return $"{additionalTag}WindowFraming_Bottom_Cripple_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.BottomTrimmerStud:
+                            case StudType.BottomTrimmerStud:
                                 return $"{additionalTag}WindowFraming_Bottom_Trimmer_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.TopCrippleStud:
+                            case StudType.TopCrippleStud:
                                 return $"{additionalTag}WindowFraming_Top_Cripple_Studs";
                             default:
                                 return this.WindowFraming.PreviewResourceImage;
@@ -1065,31 +1070,31 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                     case "DoorFraming":
                         switch (studType)
                         {
-                            case FramingExtensions4D.Classes.Mark.StudType.HeaderStud:
-                            case FramingExtensions4D.Classes.Mark.StudType.TopSupportHeaderStud:
+                            case StudType.HeaderStud:
+                            case StudType.TopSupportHeaderStud:
                                 return $"{additionalTag}DoorFraming_Header";
-                            case FramingExtensions4D.Classes.Mark.StudType.KingStud:
+                            case StudType.KingStud:
                                 return $"{additionalTag}DoorFraming_King_Studs";
                             // Door sills reuse the window sill preview.
-                            case FramingExtensions4D.Classes.Mark.StudType.SillStud:
+                            case StudType.SillStud:
                                 return $"{additionalTag}WindowFraming_Sill";
-                            case FramingExtensions4D.Classes.Mark.StudType.TrimmerStud:
+                            case StudType.TrimmerStud:
                                 return $"{additionalTag}DoorFraming_Trimmer_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.TopTrimmerStud:
+                            case StudType.TopTrimmerStud:
                                 return $"{additionalTag}DoorFraming_Top_Trimmer_Studs";
-                            case FramingExtensions4D.Classes.Mark.StudType.TopCrippleStud:
+                            case StudType.TopCrippleStud:
                                 return $"{additionalTag}DoorFraming_Top_Cripple_Studs";
                             // Bottom cripple and bottom trimmer studs have no door-specific image
                             // and use the door node's preview key.
-                            case FramingExtensions4D.Classes.Mark.StudType.BottomCripleStud:
-                            case FramingExtensions4D.Classes.Mark.StudType.BottomTrimmerStud:
+                            case StudType.BottomCripleStud:
+                            case StudType.BottomTrimmerStud:
                             default:
                                 return this.DoorFraming.PreviewResourceImage;
                         }
                     default:
                         switch (studType)
                         {
-                            case FramingExtensions4D.Classes.Mark.StudType.BottomStud:
+                            case StudType.BottomStud:
                                 // For bottom plates, the tag selects the variant. For example,
                                 // with the Log prefix, "Bottom_Plate_Cut" gives
                                 // "LogWallFraming_Bottom_Plate_Cut". Any other tag gives the plain
@@ -1103,11 +1108,11 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                                     default:
                                         return $"{additionalTag}WallFraming_Bottom_Plate";
                                 }
-                            case FramingExtensions4D.Classes.Mark.StudType.TopStud:
+                            case StudType.TopStud:
                                 return $"{additionalTag}WallFraming_Top_Plate";
-                            case FramingExtensions4D.Classes.Mark.StudType.VerticalStud:
+                            case StudType.VerticalStud:
                                 return $"{additionalTag}WallFraming_Vertical_Stud";
-                            case FramingExtensions4D.Classes.Mark.StudType.NoggingStud:
+                            case StudType.NoggingStud:
                                 // Nogging studs use the tag itself as the key. For example, Batten
                                 // with "Nogging" gives "BattenNogging".
                                 return $"{additionalTag}{tag}";
@@ -1127,7 +1132,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// GetTabName. A null collection does nothing, and failures are swallowed per node so the
         /// remaining nodes still get names.
         /// </summary>
-        public void SetTabNames(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs, Autodesk.Revit.DB.Structure.StructuralMaterialType mt)
+        public void SetTabNames(ObservableCollectionEx<NameIRuleParameterProviderExtended> treeTabs, StructuralMaterialType mt)
         {
             try
             {
@@ -1146,68 +1151,68 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                                 realNode.TAG != "AdditionalDetails" &&
                                 realNode.TAG != "HorAdditionalElements")
                             {
-                                foreach (var tt in realNode.RuleParamProvider)
+                                foreach (var tabProvider in realNode.RuleParamProvider)
                                 {
                                     // Providers tagged "CustomDisplayName" are skipped entirely,
                                     // nested collections included, so a user-set name is never
                                     // replaced.
-                                    if (tt.TAG != "CustomDisplayName")
+                                    if (tabProvider.TAG != "CustomDisplayName")
                                     {
                                         // These three tags keep their own caption, but their
                                         // nested collections below are still renamed.
-                                        if (tt.TAG != "CustomHeaderSill" &&
-                                            tt.TAG != "JoinedOpeningBottomTrimmer" &&
-                                            tt.TAG != "JoinedTrimmerCustomType")
+                                        if (tabProvider.TAG != "CustomHeaderSill" &&
+                                            tabProvider.TAG != "JoinedOpeningBottomTrimmer" &&
+                                            tabProvider.TAG != "JoinedTrimmerCustomType")
                                         {
-                                            string name = GetTabName(this.Ct, tt.TAG, tt.GroupName, tt.StudsType, mt);
-                                            if (tt is NoggingInfoVM nInfoVM)
+                                            string name = GetTabName(this.Ct, tabProvider.TAG, tabProvider.GroupName, tabProvider.StudsType, mt);
+                                            if (tabProvider is NoggingInfoVM nInfoVM)
                                             {
                                                 // Nogging tabs get an index suffix. Going by the
                                                 // helper's name, the first index gets no numeral.
-                                                tt.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nInfoVM.Index);
+                                                tabProvider.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nInfoVM.Index);
                                             }
-                                            else if (tt is FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm nInfoVM2)
+                                            else if (tabProvider is NoggingBlockVm nInfoVM2)
                                             {
-                                                tt.DisplayName = name + nInfoVM2.GetIndexString();
+                                                tabProvider.DisplayName = name + nInfoVM2.GetIndexString();
                                             }
                                             else
                                             {
-                                                tt.DisplayName = name;
+                                                tabProvider.DisplayName = name;
                                             }
                                         }
 
                                         // Double-tab opening providers hold further providers
                                         // inside collection-valued parameters. Those are renamed
                                         // with the same rules, one level deep.
-                                        if (tt is FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Openings.DoubleTabOpeningRuleParameterProviderBase ewop)
+                                        if (tabProvider is DoubleTabOpeningRuleParameterProviderBase doubleTabProvider)
                                         {
                                             try
                                             {
-                                                foreach (RuleParameterExtended pv in ewop.RuleParameters)
+                                                foreach (RuleParameterExtended pv in doubleTabProvider.RuleParameters)
                                                 {
                                                     // Only parameters whose value is this exact
                                                     // collection type are searched; other values are
                                                     // passed over.
-                                                    if (pv.ValueObject is ObservableCollectionEx<FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider> colls)
+                                                    if (pv.ValueObject is ObservableCollectionEx<IRuleParameterExtendedProvider> colls)
                                                     {
-                                                        foreach (FramingExtensions4D.Classes.DataClasses.DefaultConfig.IRuleParameterExtendedProvider tt2 in colls)
+                                                        foreach (IRuleParameterExtendedProvider innerTabProvider in colls)
                                                         {
-                                                            if (tt2 != null &&
-                                                                tt2.TAG != "CustomHeaderSill" &&
-                                                                tt2.TAG != "CustomDisplayName")
+                                                            if (innerTabProvider != null &&
+                                                                innerTabProvider.TAG != "CustomHeaderSill" &&
+                                                                innerTabProvider.TAG != "CustomDisplayName")
                                                             {
-                                                                string name = GetTabName(this.Ct, tt2.TAG, tt2.GroupName, tt2.StudsType, mt);
-                                                                if (tt2 is NoggingInfoVM nInfoVM)
+                                                                string name = GetTabName(this.Ct, innerTabProvider.TAG, innerTabProvider.GroupName, innerTabProvider.StudsType, mt);
+                                                                if (innerTabProvider is NoggingInfoVM nInfoVM)
                                                                 {
-                                                                    tt2.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nInfoVM.Index);
+                                                                    innerTabProvider.DisplayName = name + NoggingInfoVM.GetRomanNumberFromIndexSkipFirst(nInfoVM.Index);
                                                                 }
-                                                                else if (tt2 is FramingExtensions4D.Classes.DataClasses.DefaultConfig.ViewModel.Noggings.NoggingBlockVm nInfoVM2)
+                                                                else if (innerTabProvider is NoggingBlockVm nInfoVM2)
                                                                 {
-                                                                    tt2.DisplayName = name + nInfoVM2.GetIndexString();
+                                                                    innerTabProvider.DisplayName = name + nInfoVM2.GetIndexString();
                                                                 }
                                                                 else
                                                                 {
-                                                                    tt2.DisplayName = name;
+                                                                    innerTabProvider.DisplayName = name;
                                                                 }
                                                             }
                                                         }
@@ -1232,13 +1237,13 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// and the name is not blank. Otherwise, or on any exception, it returns the provider's
         /// group name.
         /// </summary>
-        private string GetTabName(FramingExtensions4D.Classes.DataClasses.DefaultConfig.Config.ConfigurationType ct, string tabTag, string defaultValue, FramingExtensions4D.Classes.Mark.StudType st, Autodesk.Revit.DB.Structure.StructuralMaterialType mt)
+        private string GetTabName(ConfigurationType ct, string tabTag, string defaultValue, StudType st, StructuralMaterialType mt)
         {
             try
             {
-                if (st != FramingExtensions4D.Classes.Mark.StudType.INVALID)
+                if (st != StudType.INVALID)
                 {
-                    string displayName = FramingExtensions4D.Classes.Mark.StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
+                    string displayName = StudTypeUtilities.GetEnumName(st, ct, mt, tabTag);
                     if (!string.IsNullOrWhiteSpace(displayName))
                     {
                         return displayName;
