@@ -6,6 +6,8 @@ using Prism.Events;
 using TorriNix.Wpf.Extensions.ObservableCollections;
 using TorriNix.CommonControls.UI.TreeConfiguration.Classes;
 using Ac.Mui;
+using TorriNix.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations;
+using TorriNix.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure;
 
 namespace TorriNix.Revit.FramingExtensions4D.Forms
 {
@@ -92,7 +94,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
             _sas = sas;
 
 
-            // Handlers are attached before TestInit fills TreeNodes. An event raised in between
+            // Handlers are attached before InitTreeNodes fills TreeNodes. An event raised in between
             // only loops over an empty node list.
             _sas.PropertyChanged += SettingsChangeed;
 
@@ -120,7 +122,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
 
             // This must run last: it fills TreeNodes and then draws the first pictures from the
             // current settings.
-            TestInit();
+            InitTreeNodes();
 
         }
 
@@ -128,7 +130,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
         /// Tab and node order here sets the order in TreeNodes and in each tab collection.
         /// SettingsChangeed visits them in that same order.
         /// </summary>
-        void TestInit()
+        void InitTreeNodes()
         {
             CommonDimensioningInViewTabProvider commonDimensioningInViewTab = new CommonDimensioningInViewTabProvider();
             DimensioningRulesTabProvider dimensioningRulesTab = new DimensioningRulesTabProvider();
@@ -217,9 +219,9 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                         // overload lookup, does not stop the other tabs.
                         try
                         {
-                            var m = tab.GetType().GetMethod("RefreshTabImages");
+                            var refreshTabImages = tab.GetType().GetMethod("RefreshTabImages");
                             // A tab without the method gives null and is skipped.
-                            m?.Invoke(tab, new object[] { SAS });
+                            refreshTabImages?.Invoke(tab, new object[] { SAS });
 
                             
                         }
@@ -271,44 +273,44 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
                 // below.
                 try
                 {
-                    var Priority = settings.DimesnionPrioritys.Priority.Find(x=> { return x.IsSelected; });
+                    var priority = settings.DimesnionPrioritys.Priority.Find(x=> { return x.IsSelected; });
 
-                    if (Priority != null)
+                    if (priority != null)
                     {
 
-                        switch (Priority.Item )
+                        switch (priority.Item )
                         {
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.None:
+                            case DimensionableItemType.None:
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.HorizontalEdge:
+                            case DimensionableItemType.HorizontalEdge:
                                 tabOutterImage += "HE";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.OppositeOtherEndsJoin:
+                            case DimensionableItemType.OppositeOtherEndsJoin:
                                 tabOutterImage += "OO";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.HorizontalHouse:
+                            case DimensionableItemType.HorizontalHouse:
                                 tabOutterImage += "HH";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.TachedDirect:
+                            case DimensionableItemType.TachedDirect:
                                 tabOutterImage += "TD";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.SeveralCuts:
+                            case DimensionableItemType.SeveralCuts:
                                 tabOutterImage += "SC";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.NotCuttable:
+                            case DimensionableItemType.NotCuttable:
                                 tabOutterImage += "NC";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.PointConstruction:
+                            case DimensionableItemType.PointConstruction:
                                 tabOutterImage += "PC";
                                 break;
                             // Any uses the same picture as HorizontalEdge.
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.Any:
+                            case DimensionableItemType.Any:
                                 tabOutterImage += "HE";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.RealHouse:
+                            case DimensionableItemType.RealHouse:
                                 tabOutterImage += "RB";
                                 break;
-                            case FramingDimensioning.BusinessLogic.Model.Rule.Global.Measure.DimensionableItemType.WorkShopElement:
+                            case DimensionableItemType.WorkShopElement:
                                 tabOutterImage += "WS";
                                 break;
                             default:
@@ -482,10 +484,10 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
 
                 // These two ifs cannot both match, since PositioningRule holds one value. Any
                 // other rule adds no suffix.
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                     tabInnerImage += "TL";
 
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NorthSouth)
+                if (settings.PositioningRule == DimensionPositioningRules.NorthSouth)
                     tabInnerImage += "NS";
 
 
@@ -529,10 +531,10 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
 
 
 
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                     tabInnerImage += "TL";
 
-                else if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NorthSouth)
+                else if (settings.PositioningRule == DimensionPositioningRules.NorthSouth)
                     tabInnerImage += "NS";
 
 
@@ -579,10 +581,10 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
 
 
 
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                     tabInnerImage += "TL";
 
-                else if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NorthSouth)
+                else if (settings.PositioningRule == DimensionPositioningRules.NorthSouth)
                     tabInnerImage += "NS";
 
 
@@ -631,10 +633,10 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms
 
 
 
-                if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.TopLeft)
+                if (settings.PositioningRule == DimensionPositioningRules.TopLeft)
                     tabInnerImage += "TL";
 
-                else if (settings.PositioningRule == FramingDimensioning.BusinessLogic.Model.Enumerations.DimensionPositioningRules.NorthSouth)
+                else if (settings.PositioningRule == DimensionPositioningRules.NorthSouth)
                     tabInnerImage += "NS";
 
 
