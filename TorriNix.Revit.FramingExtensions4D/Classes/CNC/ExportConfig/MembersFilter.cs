@@ -4,6 +4,7 @@ using TorriNix.Common.Filtering.Model;
 using TorriNix.CommonControls.Filtering.Implementations.FilteringElements.Model;
 using TorriNix.CommonControls.Filtering.Implementations.Persistance;
 using TorriNix.Revit.FramingExtensions4D.Forms.SmartDetails.View;
+using TorriNix.Wpf.Extensions.Base;
 using Autodesk.Revit.DB;
 using System.Windows.Input;
 using System.Xml.Serialization;
@@ -15,7 +16,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
    /// Holds the filter rules that pick framing members. FilterRules is the persisted form, while
    /// FilterRulesVm and Filter are runtime-only and skipped by XML serialization.
    /// </summary>
-   public class MembersFilter : TorriNix.Wpf.Extensions.Base.BindableBase
+   public class MembersFilter : BindableBase
    {
 		#region Fields New
 
@@ -24,26 +25,26 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		#endregion
 
 
-		private ICommand _showRotatedPlatesNailingFiltersCommand { get; set; }
+		private ICommand _showFiltersCommand { get; set; }
 
 		[XmlIgnore]
 		public ICommand ShowFiltersCommand
 		{
 			get
 			{
-				if (this._showRotatedPlatesNailingFiltersCommand == null)
+				if (this._showFiltersCommand == null)
 				{
 					// The command is created lazily on first read, so a deserialized instance
 					// still gets a working command.
-					this._showRotatedPlatesNailingFiltersCommand = new Wpf.Extensions.Base.RelayCommand((param) => this.ExecuteShowFiltersCommand(param));
+					this._showFiltersCommand = new RelayCommand((param) => this.ExecuteShowFiltersCommand(param));
 				}
 
-				return this._showRotatedPlatesNailingFiltersCommand;
+				return this._showFiltersCommand;
 			}
 
 			set
 			{
-				this._showRotatedPlatesNailingFiltersCommand = value;
+				this._showFiltersCommand = value;
 			}
 		}
 

@@ -1,4 +1,5 @@
 using TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using TorriNix.Revit.UnitUtilities;
 using TorriNix.Wpf.Extensions.Base;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -22,9 +23,8 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 
 		public static MembraneNailingConfig InitNew()
 		{
-			// 0.25 / 3.048 ≈ 0.082 ft, which is 25 mm in Revit internal feet. The spacing is twice
-			// that, about 50 mm.
-			double minOffset = 0.25 / 3.0480;
+			// 25 mm in Revit internal feet. The spacing is twice that, 50 mm.
+			double minOffset = UnitsToApiConversionExtensionMethods.DUT_MILLIMETERS_ToApi(25d);
 			double spacing = 2 * minOffset;
 			return new MembraneNailingConfig()
 			{

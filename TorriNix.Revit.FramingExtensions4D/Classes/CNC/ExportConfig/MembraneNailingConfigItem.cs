@@ -60,16 +60,13 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		public MembraneNailingConfigItem() 
 		{ }
 
-		/// <summary>
-		/// The last parameter is stored as NailingDeviceIndex.
-		/// </summary>
-		public MembraneNailingConfigItem(MembraneNailingOffsetType nailingOffsetType, bool perform, double offsetFromEdge, double nailingSpacing,int nailingTypeDevice)
+		public MembraneNailingConfigItem(MembraneNailingOffsetType nailingOffsetType, bool perform, double offsetFromEdge, double nailingSpacing,int nailingDeviceIndex)
 		{
 			this._nailingOffsetType = nailingOffsetType;
 			this.Perform = perform;
 			this.OffsetFromEdge = offsetFromEdge;
 			this.NailingSpacing = nailingSpacing;
-			this.NailingDeviceIndex = nailingTypeDevice;
+			this.NailingDeviceIndex = nailingDeviceIndex;
 		}
 
 		#endregion

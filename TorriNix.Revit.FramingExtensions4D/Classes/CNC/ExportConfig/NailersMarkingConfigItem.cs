@@ -13,12 +13,12 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
     /// </summary>
     public class NailersMarkingConfigItem
     {
-        private MarkingLayerType _layerTypeType;
+        private MarkingLayerType _layerType;
 
         public MarkingLayerType LayerType
         {
-            get { return _layerTypeType; }
-            set { _layerTypeType = value; }
+            get { return _layerType; }
+            set { _layerType = value; }
         }
 
 		private NailerMarkingSide _markingSide;
@@ -92,11 +92,11 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		{ }
 
 		/// <summary>
-		/// The first parameter sets LayerType despite its name. MarkingSide is not set here.
+		/// MarkingSide is not set here.
 		/// </summary>
-		public NailersMarkingConfigItem(MarkingLayerType nailingOffsetType, bool perform, int controlCode, double tiltAngle)
+		public NailersMarkingConfigItem(MarkingLayerType layerType, bool perform, int controlCode, double tiltAngle)
 		{
-			this._layerTypeType = nailingOffsetType;
+			this._layerType = layerType;
 			this.Perform = perform;
 			this.ControlCode = controlCode;
 			this.TiltAngle = tiltAngle;
@@ -111,9 +111,9 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		/// <summary>
 		/// Localized caption with an English fallback. Unlisted values show a fixed placeholder.
 		/// </summary>
-		public static string GetCaption(this MarkingLayerType offsetType)
+		public static string GetCaption(this MarkingLayerType layerType)
 		{
-			switch (offsetType)
+			switch (layerType)
 			{
 				case MarkingLayerType.VerticalNailers_Nr1:
 					return FramingLocalizationUtils.GetString("globalCaptionCncVerticalNailers_Nr1", "Vertical Nailers");
@@ -125,9 +125,9 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 			}
 		}
 
-		public static string GetPossition(this MarkingLayerType offsetType)
+		public static string GetPossition(this MarkingLayerType layerType)
 		{
-			switch (offsetType)
+			switch (layerType)
 			{
 				case MarkingLayerType.VerticalNailers_Nr1:
 					return "1";

@@ -77,16 +77,15 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		/// </summary>
 		public static XAxisSettings CreateDefaultLayout()
 		{
-			// 0.0328 ft is 10 mm. The default places 2 nails from the center.
-			var workShopLayout = new XAxisSettings()
+			// 10 mm; the default places 2 nails from the center.
+			return new XAxisSettings()
 			{
-				FixedNumber = 0.03280839895013123,
-				FixedMaximalDistance = 0.03280839895013123,
+				FixedNumber = UnitsToApiConversionExtensionMethods.DUT_MILLIMETERS_ToApi(10d),
+				FixedMaximalDistance = UnitsToApiConversionExtensionMethods.DUT_MILLIMETERS_ToApi(10d),
 				FixedNumberInteger = 2,
 				LayoutDirection = LayoutDirection.Center,
 				LayoutRule = LayoutRule.fixednumberAndfixeddistance
 			};
-			return workShopLayout;
 		}
 
 		#endregion
