@@ -1,3 +1,5 @@
+using TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
+
 namespace TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
 {
   /// <summary>
@@ -25,7 +27,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
       this.Depth = commonTypeInfo.Depth;
     }
 
-    public OriginalTypeInfoNotFoundInCurrentProject(TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+    public OriginalTypeInfoNotFoundInCurrentProject(SerializedType commonTypeInfo)
     {
       this.TypeName = commonTypeInfo.TypeName;
       this.TypeFamilyName = commonTypeInfo.TypeFamilyName;
@@ -55,7 +57,7 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
       return commonTypeInfo != null && commonTypeInfo.TypeName == this.TypeName && commonTypeInfo.TypeFamilyName == this.TypeFamilyName && commonTypeInfo.TypeUID == this.TypeUID;
     }
 
-    public bool IsEqaulTo(TorriNix.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes.SerializedType commonTypeInfo)
+    public bool IsEqaulTo(SerializedType commonTypeInfo)
     {
       return commonTypeInfo != null && commonTypeInfo.TypeName == this.TypeName && commonTypeInfo.TypeFamilyName == this.TypeFamilyName && commonTypeInfo.TypeUID == this.TypeUID;
     }
