@@ -92,14 +92,14 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
         /// </summary>
         private String GetBaseImagePath()
         {
-            var toolId = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+            var imagesFolder = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                  "component\\Forms\\PartConfiguration\\Resources\\Images";
 
             // Paths under NonSheathingParts have their own set of picture folders, so the prefix
             // to replace is switched before any branch runs.
             if (BaseImagePath.Contains("NonSheathingParts"))
             {
-                toolId = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                imagesFolder = "pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                          "component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images";
                 if (GLOBAL_STATE.FRAME_HOST_TYPE != default(GLOBAL_STATE.FRAME_HOST_TOOL_TYPE))
                 {
@@ -107,15 +107,15 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                     {
                         // For example, a path under "...\NonSheathingParts\Images\Tabs\X\" becomes
                         // "...\NonSheathingParts\ImagesFloorMetal\Tabs\X\".
-                        return BaseImagePath.Replace(toolId, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                        return BaseImagePath.Replace(imagesFolder, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                              @"component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorMetal");
                     }
-                    return BaseImagePath.Replace(toolId, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                    return BaseImagePath.Replace(imagesFolder, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                          @"component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesFloorWood");
                 }
                 if (GLOBAL_STATE.IsSteelTool())
                 {
-                    return BaseImagePath.Replace(toolId, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                    return BaseImagePath.Replace(imagesFolder, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                          @"component\Forms\PartConfiguration\Resources\NonSheathingParts\ImagesM");
                 }
             }
@@ -125,17 +125,17 @@ namespace TorriNix.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
                 {
                     if (GLOBAL_STATE.IsSteelTool())
                     {
-                        return BaseImagePath.Replace(toolId, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                        return BaseImagePath.Replace(imagesFolder, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                              @"component\Forms\PartConfiguration\Resources\ImagesFloorMetal");
                     }
-                    return BaseImagePath.Replace(toolId, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                    return BaseImagePath.Replace(imagesFolder, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                          @"component\Forms\PartConfiguration\Resources\ImagesFloorWood");
                 }
                 if (GLOBAL_STATE.IsSteelTool())
                 {
                     // For example, a path under "...\Resources\Images\Tabs\T\" becomes
                     // "...\Resources\ImagesM\Tabs\T\" for a steel wall.
-                    return BaseImagePath.Replace(toolId, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
+                    return BaseImagePath.Replace(imagesFolder, @"pack://application:,,,/TorriNix.Revit.FramingExtensions4D;" +
                                                          @"component\Forms\PartConfiguration\Resources\ImagesM");
                 }
             }
