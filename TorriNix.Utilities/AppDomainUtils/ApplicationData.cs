@@ -404,8 +404,8 @@ namespace TorriNix.Utilities.AppDomainUtils
         /// </summary>
         public static void SerializeXml(object oSerializationObject, string sFileName)
         {
-            string str = ApplicationData.GetFileName(sFileName, true);
-            Serializer.SerializeXml(oSerializationObject, str);
+            string filePath = ApplicationData.GetFileName(sFileName, true);
+            Serializer.SerializeXml(oSerializationObject, filePath);
         }
 
         public static void SerializeXml(object oSerializationObject, string sFileName, string productFolder, string subProductFolder)
@@ -434,8 +434,8 @@ namespace TorriNix.Utilities.AppDomainUtils
 
         public static void DeleteFile(string sFileName)
         {
-            string str = ApplicationData.GetFileName(sFileName, true);
-            InputOutputUtilities.DeleteFile(str);
+            string filePath = ApplicationData.GetFileName(sFileName, true);
+            InputOutputUtilities.DeleteFile(filePath);
         }
 
         /// <summary>
@@ -444,16 +444,16 @@ namespace TorriNix.Utilities.AppDomainUtils
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName)
         {
-            string str = ApplicationData.GetFileName(sFileName, false);
-            return File.Exists(str) ? Serializer.DeserializeXml(oSerializationClass, str, false, false) : null;
+            string filePath = ApplicationData.GetFileName(sFileName, false);
+            return File.Exists(filePath) ? Serializer.DeserializeXml(oSerializationClass, filePath, false, false) : null;
         }
 
         public static object DeserializeXml(Type oSerializationClass, string sFileName, string productFolder, string subProductFolder)
         {
             var folder = Path.Combine(productFolder, subProductFolder);
             var source = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), folder);
-            var str = ApplicationData.GetFullPath(source, sFileName, FileExistsAction.None);
-            return File.Exists(str) ? Serializer.DeserializeXml(oSerializationClass, str, false, false) : null;
+            var filePath = ApplicationData.GetFullPath(source, sFileName, FileExistsAction.None);
+            return File.Exists(filePath) ? Serializer.DeserializeXml(oSerializationClass, filePath, false, false) : null;
         }
 
         public static string GetFilePath(string sFileName, string productFolder, string subProductFolder)
@@ -621,8 +621,8 @@ namespace TorriNix.Utilities.AppDomainUtils
         {
             try
             {
-                string str = ApplicationData.GetFileName(sFileName, false);
-                return File.Exists(str) ? Serializer.DeserializeXml(oSerializationClass, str, false, false) : null;
+                string filePath = ApplicationData.GetFileName(sFileName, false);
+                return File.Exists(filePath) ? Serializer.DeserializeXml(oSerializationClass, filePath, false, false) : null;
             }
             catch (Exception) when (catchExceptions)
             {

@@ -232,10 +232,10 @@ namespace TorriNix.Utilities.AppDomainUtils
         {
             try
             {
-                string rt = GetHelpUrl();
-                if (rt != null)
+                string url = GetHelpUrl();
+                if (url != null)
                 {
-                    HttpLinkLauncher.OpenLink(rt);
+                    HttpLinkLauncher.OpenLink(url);
                 }
             }
             catch (Exception)
