@@ -1,7 +1,6 @@
 using TorriNix.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Rules;
 using TorriNix.Revit.FramingExtensions4D.Forms.SmartDetails.WorkShop;
 using TorriNix.Revit.FramingExtensions4D.Forms.SmartDetails.View;
-using TorriNix.Revit.UnitUtilities;
 using TorriNix.Wpf.Extensions.Base;
 using Autodesk.Revit.DB;
 
@@ -52,19 +51,11 @@ namespace TorriNix.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
 		#region Utils
 
 		/// <summary>
-		/// Creates the default layout.
+		/// Creates the default layout, the same as NailingSettingsXAxis's.
 		/// </summary>
 		public static XAxisSettings CreateDefaultLayout()
 		{
-			// 10 mm, giving 2 nails centered.
-			return new XAxisSettings()
-			{
-				FixedNumber = UnitsToApiConversionExtensionMethods.DUT_MILLIMETERS_ToApi(10d),
-				FixedMaximalDistance = UnitsToApiConversionExtensionMethods.DUT_MILLIMETERS_ToApi(10d),
-				FixedNumberInteger = 2,
-				LayoutDirection = LayoutDirection.Center,
-				LayoutRule = LayoutRule.fixednumberAndfixeddistance
-			};
+			return NailingSettingsXAxis.CreateDefaultLayout();
 		}
 
 		#endregion
